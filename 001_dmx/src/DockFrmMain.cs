@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace dmx
+{
+    /// <summary>
+    /// The main window. DockPanelSuite serves no theme here, so its DockContent forms are shown as
+    /// MDI children of this window, as in its SystemMdi style.
+    /// </summary>
+    public partial class DockFrmMain : Form
+    {
+        public DockFrmMain()
+        {
+            InitializeComponent();
+        }
+    }
+}
