@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO.Ports;
+using System.Threading;
 
 namespace Moons.Common20.Communications
 {
@@ -25,14 +27,25 @@ namespace Moons.Common20.Communications
         }
 
         /// <summary>
-        /// Blocks until the whole buffer is filled; a TimeoutException ends the wait.
+        /// Blocks until the whole buffer is filled; a TimeoutException ends the wait. A port
+        /// whose peer has gone reads nothing at once, so the time is kept here too.
         /// </summary>
         public void Receive(byte[] buffer)
         {
             int offset = 0;
+            Stopwatch watch = Stopwatch.StartNew();
             while (offset < buffer.Length)
             {
-                offset += _serialPort.Read(buffer, offset, buffer.Length - offset);
+                int count = _serialPort.Read(buffer, offset, buffer.Length - offset);
+                offset += count;
+                if (count == 0)
+                {
+                    if (watch.ElapsedMilliseconds > _serialPort.ReadTimeout)
+                    {
+                        throw new TimeoutException("The read timed out.");
+                    }
+                    Thread.Sleep(1);
+                }
             }
         }
 
