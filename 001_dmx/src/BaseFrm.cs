@@ -190,7 +190,7 @@ namespace dmx
                     byte[] byData1 = new byte[2];
                     byData1[0] = byteData1[1];
                     byData1[1] = byteData1[0];
-                    var result1=ToolboxManage.SetEE22(SnifferHelper.TargetAddress, byData1);
+                    var result1=ToolboxManage.SetEE22(SnifferHelper.TargetAddress, byData1, SnifferHelper.ToolboxAddress);
                     isOk = RdmPackage.CheckToolBoxAck(result1);
                 }
 
@@ -200,7 +200,7 @@ namespace dmx
                 // value straight after, so later requests use the short value again.
                 ChangeSmartkeyTimeOut(RDM_DEFAULT_COMMAND_TIMEOUT);
 
-                var buffer = ToolboxManage.GetEE05(SnifferHelper.TargetAddress);
+                var buffer = ToolboxManage.GetEE05(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 // EE05 is always sent, and && keeps a failed EE22 result from being hidden by a
                 // successful EE05.
                 isOk=isOk&& RdmPackage.CheckToolBoxAck(buffer);
@@ -254,6 +254,7 @@ namespace dmx
             // Both controls are shown only when the device has the min VBus setting.
             lbl_MinVBusVoltage.Visible = du_MinVBusVoltage.Visible = SnifferHelper.IsMinVBusVolt;
 
+            ClearDomainSelection(this);
             InitNetworkStartAddress();
             InitNetwork8Bitsor16Bits();
             InitGroupCount();
@@ -281,6 +282,23 @@ namespace dmx
 
             // From here on the daisy-chain handler reacts to user changes.
             _isInitEnd = true;
+        }
+
+        /// <summary>
+        /// Mono's DomainUpDown keeps its selected index through Items.Clear and moves it on with
+        /// every item added after, so the Init methods would select past the end on a reload.
+        /// </summary>
+        private static void ClearDomainSelection(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                var domainUpDown = child as DomainUpDown;
+                if (domainUpDown != null)
+                {
+                    domainUpDown.SelectedIndex = -1;
+                }
+                ClearDomainSelection(child);
+            }
         }
 
         /// <summary>
@@ -414,10 +432,11 @@ namespace dmx
                     {
                         // Trailing line breaks are trimmed first, so there is no empty last line.
                         // Lines are split only on "\r\n", so a file using bare '\n' reads as a
-                        // single line.
+                        // single line. btnSave_Click writes no header, so the rows start at
+                        // the first line.
                         string line = sr.ReadToEnd().TrimEnd('\r', '\n');
                         string[] lineArr = Regex.Split(line, "\r\n");
-                        for (int index = 1; index < lineArr.Length; index++)
+                        for (int index = 0; index < lineArr.Length; index++)
                         {
                             string line1 = lineArr[index];
                             // Splitting on every comma cuts a value at its first comma, and only
@@ -622,6 +641,8 @@ namespace dmx
                     {
                         using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
                         {
+                            // btnLoad_Click splits on "\r\n", so rows end with it on every platform.
+                            sw.NewLine = "\r\n";
                             string s_column1 = ReplaceNo(lblNetworkStartAddress.Text) + "," + duNetworkStartAddress.Text;
                             sw.WriteLine(s_column1);
                             string s_column2 = ReplaceNo(lblNetwork8bitsor16bits.Text) + "," + duNetwork8bitsor16bits.Text;
@@ -755,7 +776,7 @@ namespace dmx
                 }
                 ushort value = Convert.ToUInt16(duNetworkStartAddress.Text);//HostToNetworkOrder
                 byte[] byteValue = BitConverter.GetBytes(value);
-                var result=ToolboxManage.SetE002(SnifferHelper.TargetAddress, new byte[] { byteValue[1], byteValue[0] });
+                var result=ToolboxManage.SetE002(SnifferHelper.TargetAddress, new byte[] { byteValue[1], byteValue[0] }, SnifferHelper.ToolboxAddress);
                 isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -776,7 +797,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE002(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE002(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -819,7 +840,7 @@ namespace dmx
             try
             {
                 int index = duNetwork8bitsor16bits.SelectedIndex;
-                var result=ToolboxManage.SetE004(SnifferHelper.TargetAddress, new[] { (byte)index });
+                var result=ToolboxManage.SetE004(SnifferHelper.TargetAddress, new[] { (byte)index }, SnifferHelper.ToolboxAddress);
                 bool isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -840,7 +861,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE004(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE004(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -886,7 +907,7 @@ namespace dmx
                 // Convert.ToByte throws on empty or non-numeric text, and the catch then restores
                 // the last accepted text.
                 byte value = Convert.ToByte(duGroupCount.Text);
-                var result=ToolboxManage.SetE052(SnifferHelper.TargetAddress, new[] { value });
+                var result=ToolboxManage.SetE052(SnifferHelper.TargetAddress, new[] { value }, SnifferHelper.ToolboxAddress);
                 bool isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -903,7 +924,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE052(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE052(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -948,7 +969,7 @@ namespace dmx
             try
             {
                 int index = duDaisyChainMode.SelectedIndex;
-                var result=ToolboxManage.SetE059(SnifferHelper.TargetAddress, new[] { (byte)index });
+                var result=ToolboxManage.SetE059(SnifferHelper.TargetAddress, new[] { (byte)index }, SnifferHelper.ToolboxAddress);
                 bool isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -967,7 +988,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE059(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE059(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -1019,7 +1040,7 @@ namespace dmx
                     return;
                 }
                 byte value = Convert.ToByte(duDaisyChainMode2.Text);
-                var result=ToolboxManage.SetE054(SnifferHelper.TargetAddress, new[] { value });
+                var result=ToolboxManage.SetE054(SnifferHelper.TargetAddress, new[] { value }, SnifferHelper.ToolboxAddress);
                 isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1036,7 +1057,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE054(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE054(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -1084,7 +1105,7 @@ namespace dmx
             try
             {
                 int index = duGroupRChannelMapping.SelectedIndex;
-                var result=ToolboxManage.SetE080(SnifferHelper.TargetAddress, new[] { (byte)index });
+                var result=ToolboxManage.SetE080(SnifferHelper.TargetAddress, new[] { (byte)index }, SnifferHelper.ToolboxAddress);
                 bool isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1101,7 +1122,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE080(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE080(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -1126,7 +1147,7 @@ namespace dmx
             try
             {
                 int index = duGroupGChannelMapping.SelectedIndex;
-                var result=ToolboxManage.SetE081(SnifferHelper.TargetAddress, new[] { (byte)index });
+                var result=ToolboxManage.SetE081(SnifferHelper.TargetAddress, new[] { (byte)index }, SnifferHelper.ToolboxAddress);
                 bool isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1143,7 +1164,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE081(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE081(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -1168,7 +1189,7 @@ namespace dmx
             try
             {
                 int index = duGroupBChannelMapping.SelectedIndex;
-                var result=ToolboxManage.SetE082(SnifferHelper.TargetAddress, new[] { (byte)index });
+                var result=ToolboxManage.SetE082(SnifferHelper.TargetAddress, new[] { (byte)index }, SnifferHelper.ToolboxAddress);
                 bool isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1185,7 +1206,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE082(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE082(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -1210,7 +1231,7 @@ namespace dmx
             try
             {
                 int index = duGroupWChannelMapping.SelectedIndex;
-                var result=ToolboxManage.SetE083(SnifferHelper.TargetAddress, new[] { (byte)index });
+                var result=ToolboxManage.SetE083(SnifferHelper.TargetAddress, new[] { (byte)index }, SnifferHelper.ToolboxAddress);
                 bool isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1227,7 +1248,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE083(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE083(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -1315,7 +1336,7 @@ namespace dmx
                         t = dmx;
                     }
                 }
-                var result=ToolboxManage.SetE170(SnifferHelper.TargetAddress, new[] { (byte)t, byteValue[1], byteValue[0] });
+                var result=ToolboxManage.SetE170(SnifferHelper.TargetAddress, new[] { (byte)t, byteValue[1], byteValue[0] }, SnifferHelper.ToolboxAddress);
                 isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1404,7 +1425,7 @@ namespace dmx
                 byteValue[0] = value2;
                 byteValue[1] = threshold;
                 byteValue[2] = value1;
-                var result=ToolboxManage.SetE157(SnifferHelper.TargetAddress, byteValue);
+                var result=ToolboxManage.SetE157(SnifferHelper.TargetAddress, byteValue, SnifferHelper.ToolboxAddress);
                 isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1421,7 +1442,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE157(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE157(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -1613,7 +1634,7 @@ namespace dmx
                     return;
                 }
                 byte value = Convert.ToByte(duShowIndex.Text);
-                var result=ToolboxManage.SetE001(SnifferHelper.TargetAddress, new[] { value });
+                var result=ToolboxManage.SetE001(SnifferHelper.TargetAddress, new[] { value }, SnifferHelper.ToolboxAddress);
                 isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1630,7 +1651,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE001(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE001(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -1683,7 +1704,7 @@ namespace dmx
                     return;
                 }
                 byte value = Convert.ToByte(duInputTimeOutToShow.Text);
-                var result=ToolboxManage.SetE003(SnifferHelper.TargetAddress, new[] { value });
+                var result=ToolboxManage.SetE003(SnifferHelper.TargetAddress, new[] { value }, SnifferHelper.ToolboxAddress);
                 isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1700,7 +1721,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE003(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE003(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -1734,7 +1755,7 @@ namespace dmx
             try
             {
                 int index = duShowRunningOrStopped.SelectedIndex;
-                var result=ToolboxManage.SetE005(SnifferHelper.TargetAddress, new[] { (byte)index });
+                var result=ToolboxManage.SetE005(SnifferHelper.TargetAddress, new[] { (byte)index }, SnifferHelper.ToolboxAddress);
                 bool isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1751,7 +1772,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE005(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE005(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -1957,7 +1978,7 @@ namespace dmx
                     return;
                 }
                 byte value = Convert.ToByte(duMasterDimmerValue.Text);
-                var result=ToolboxManage.SetE009(SnifferHelper.TargetAddress, new[] { value });
+                var result=ToolboxManage.SetE009(SnifferHelper.TargetAddress, new[] { value }, SnifferHelper.ToolboxAddress);
                 isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -1974,7 +1995,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE009(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE009(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -2027,7 +2048,7 @@ namespace dmx
                 // of the list does not matter here. An unknown label throws, and the catch
                 // restores the last selection.
                 byte index = Convert.ToByte(CurTypeKeyString[duDimmingCurve.Text.Trim()]);
-                var result=ToolboxManage.SetE053(SnifferHelper.TargetAddress, new[] { index });
+                var result=ToolboxManage.SetE053(SnifferHelper.TargetAddress, new[] { index }, SnifferHelper.ToolboxAddress);
                 bool isOk = RdmPackage.CheckToolBoxAck(result);
                 if (!isOk)
                 {
@@ -2048,7 +2069,7 @@ namespace dmx
         {
             try
             {
-                var result=ToolboxManage.GetE053(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetE053(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 var isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -2755,7 +2776,7 @@ namespace dmx
             bool isOk = false;
             try
             {
-                var result=ToolboxManage.GetEE0A(SnifferHelper.TargetAddress);
+                var result=ToolboxManage.GetEE0A(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
                 isOk = RdmPackage.CheckToolBoxAck(result);
                 if (isOk)
                 {
@@ -2845,7 +2866,7 @@ namespace dmx
         private bool ReadEE22()
         {
             bool isOk = false;
-            var result = ToolboxManage.GetEE22(SnifferHelper.TargetAddress);
+            var result = ToolboxManage.GetEE22(SnifferHelper.TargetAddress, SnifferHelper.ToolboxAddress);
             isOk = RdmPackage.CheckToolBoxAck(result);
             if (isOk)
             {
@@ -2935,7 +2956,7 @@ namespace dmx
                 }
                 // The block is sent even when EE22 failed. The result is true only when both
                 // requests were acknowledged.
-                var result = ToolboxManage.SetEE0A(SnifferHelper.TargetAddress, ReadBytes);
+                var result = ToolboxManage.SetEE0A(SnifferHelper.TargetAddress, ReadBytes, SnifferHelper.ToolboxAddress);
                 isOk = isOk&& RdmPackage.CheckToolBoxAck(result);
             }
             catch (Exception ex)
@@ -2954,7 +2975,7 @@ namespace dmx
             bool isOk = false;
             byte[] byData = new byte[2];
             ReadOrWriteMinVBusVol(Rw.Write, byData, du_MinVBusVoltage);
-            var result1 = ToolboxManage.SetEE22(SnifferHelper.TargetAddress, byData);
+            var result1 = ToolboxManage.SetEE22(SnifferHelper.TargetAddress, byData, SnifferHelper.ToolboxAddress);
             isOk = RdmPackage.CheckToolBoxAck(result1);
             return isOk;
         }

@@ -39,6 +39,7 @@ namespace dmx
             this.Name = "DockFrmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "DMX";
+            this.Load += new System.EventHandler(this.DockFrmMain_Load);
             this.ResumeLayout(false);
 
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace dmx
@@ -11,6 +12,15 @@ namespace dmx
         public DockFrmMain()
         {
             InitializeComponent();
+            BaseForm = new BaseFrm();
+        }
+
+        public BaseFrm BaseForm { get; private set; }
+
+        private void DockFrmMain_Load(object sender, EventArgs e)
+        {
+            BaseForm.MdiParent = this;
+            BaseForm.Show();
         }
     }
 }
