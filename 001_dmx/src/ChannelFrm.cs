@@ -264,8 +264,8 @@ namespace dmx
             // the controller.
             if (dataGridView.RowCount > 49)
             {
-                var frm = new MessageFrm();
-                frm.Message = SceneMessage;
+                var frm = new Message { Title = "Message" };
+                frm.Content = SceneMessage;
                 frm.ShowDialog(this);
                 return;
             }
@@ -731,7 +731,8 @@ namespace dmx
             downFadeTimeTime.Name = "DownFadeTime";
             downFadeTimeTime.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             downFadeTimeTime.HeaderText = "Down Fade Time(s)";
-            downFadeTimeTime.Width = 0;
+            // .NET raises a width below MinimumWidth to it, Mono throws, so this sets it directly.
+            downFadeTimeTime.Width = downFadeTimeTime.MinimumWidth;
             downFadeTimeTime.SortMode = DataGridViewColumnSortMode.NotSortable;
             dataGridView.Columns.Add(downFadeTimeTime);
             // DownFadeTime stays hidden, but it still passes through the grid and files.

@@ -17,7 +17,7 @@ namespace dmx
     //three types
 	public enum GroupType
 	{
-		gam,
+		gamma,
 		linear,
 		log
 	}

@@ -122,10 +122,10 @@ namespace dmx {
                 string fileNameWithPath = Path.Combine(FileHelper.FilePath, this.FileName + ".csv");
                 this.FileNameWithPath = fileNameWithPath;
                 string[] allFiles = FileHelper.GetAllSceneFilesName();
-                // Exact, case-sensitive match of the trimmed name, without ".csv", against the
-                // existing names.
+                // Exact, case-sensitive match of the trimmed name plus ".csv" against the
+                // existing file names.
                 int count = (from @file in allFiles
-                    where @file == fileName
+                    where @file == fileName + FileHelper.Csv
                     select @file).Count<string>();
                 if (count > 0) {
                     var confirm = new Confirm();

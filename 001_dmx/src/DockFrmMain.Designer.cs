@@ -33,12 +33,13 @@ namespace dmx
             // DockFrmMain
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.ClientSize = new System.Drawing.Size(1024, 760);
             this.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.IsMdiContainer = true;
             this.Name = "DockFrmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "DMX";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DockFrmMain_FormClosing);
             this.Load += new System.EventHandler(this.DockFrmMain_Load);
             this.ResumeLayout(false);
 
