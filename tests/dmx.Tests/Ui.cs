@@ -61,7 +61,7 @@ namespace dmx.Tests
         /// Clicks the named button and returns the texts of the messages that came up meanwhile,
         /// each closed with its button; a file dialog gets filePath and is accepted.
         /// </summary>
-        public static List<string> Click(object form, string button, string filePath = null)
+        public static List<string> Click(object form, string button, string filePath = null, Func<Form, bool> answer = null)
         {
             var seen = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -69,14 +69,62 @@ namespace dmx.Tests
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    Answer(open, seen, filePath);
+                    if (open.Visible && (answer == null || !answer(open)))
+                    {
+                        Answer(open, seen, filePath);
+                    }
                 }
             };
             timer.Start();
-            Get<Button>(form, button).PerformClick();
+            object item = Get<object>(form, button);
+            if (item is Button)
+            {
+                ((Button)item).PerformClick();
+            }
+            else
+            {
+                ((ToolStripItem)item).PerformClick();
+            }
             timer.Stop();
             Application.DoEvents();
             return seen;
+        }
+
+        /// <summary>
+        /// Pumps the UI thread until a message has come up and been answered, or the time is out.
+        /// </summary>
+        public static List<string> WaitForMessage(int milliseconds)
+        {
+            var seen = new List<string>();
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (seen.Count == 0 && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    Answer(open, seen, null);
+                }
+            }
+            return seen;
+        }
+
+        /// <summary>
+        /// Raises a protected On... event method of a control, as a user's action would.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+        }
+
+        /// <summary>
+        /// Presses the left button on a slider at y, drags it to y, and lets go.
+        /// </summary>
+        public static void Drag(Control slider, int y)
+        {
+            Raise(slider, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, slider.Width / 2, y, 0));
+            Raise(slider, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, slider.Width / 2, y, 0));
+            Raise(slider, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, slider.Width / 2, y, 0));
         }
 
         private static void Answer(Form open, List<string> seen, string filePath)
