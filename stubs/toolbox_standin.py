@@ -4,8 +4,9 @@
 Not the real device: it speaks the toolbox protocol on stdin/stdout, which socat joins to a
 pseudo-terminal linked under a COM-port name. The driver's settings live in memory: a GET answers
 what is stored for its parameter, a SET stores it. EE06 is built from the state, EE05 restores the
-factory settings, the AA timeout command is acknowledged, DMX frames are taken in without an
-answer. One line per request served and per change of DMX levels goes to stderr.
+factory settings block (EE0A) and keeps the rest, min VBus (EE22) included, the AA timeout
+command is acknowledged, DMX frames are taken in without an answer. One line per request served
+and per change of DMX levels goes to stderr.
 """
 import os
 import sys
@@ -71,8 +72,7 @@ def rdm(request):
     else:
         answer = b""
         if pid == (0xEE, 0x05):
-            stored.clear()
-            stored.update(factory())
+            stored[(0xEE, 0x0A)] = FACTORY_EE0A
             log("SET EE05 factory settings restored")
         else:
             stored[pid] = data

@@ -173,7 +173,7 @@ namespace dmx.Tests
                     Assert.True(ee22 > 0);
                     Assert.Equal(new[] { "AA timeout 01 f4", "SET EE05 factory settings restored", "AA timeout 00 0f" }, lines.Skip(ee22 + 1).Take(3).ToArray());
                     Assert.Equal("1", Du(form, "duNetworkStartAddress").Text);
-                    Assert.Equal("48", Du(form, "du_MinVBusVoltage").Text);
+                    Assert.Equal("30", Du(form, "du_MinVBusVoltage").Text);
                 });
             }
         }
