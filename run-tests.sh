@@ -2,6 +2,7 @@
 # Builds dmx, the common library and the tests, runs every test under mono on the stand-ins of
 # stubs/ (libFTD2XX.so preloaded; each device test starts the toolbox stand-in itself) and prints
 # "N passed, N failed". Exits non-zero when a test fails.
+# The runner is timed out and, without results.xml, run once more: mono can hang in libgdiplus on exit.
 set -e
 top=$(cd "$(dirname "$0")" && pwd)
 packages=${NUGET_PACKAGES:-$HOME/.nuget/packages}
@@ -11,7 +12,11 @@ cd "$top/tests/dmx.Tests/bin/Debug/net48"
 gcc -shared -fPIC -o libFTD2XX.so "$top/stubs/libFTD2XX.c" -ldl
 rm -f results.xml
 # A home of its own keeps the user's Dmx folder (Configure.dat, SceneFiles) out of the tests.
-HOME=$(mktemp -d) LD_PRELOAD=$PWD/libFTD2XX.so xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" dmx.Tests.dll -noshadow -xml results.xml || true
+runner() {
+    HOME=$(mktemp -d) LD_PRELOAD=$PWD/libFTD2XX.so xvfb-run -a timeout -k 10 300 mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" dmx.Tests.dll -noshadow -xml results.xml || true
+}
+runner
+[ -f results.xml ] || runner
 python3 - <<'PY'
 import sys, xml.etree.ElementTree as ET
 try:
