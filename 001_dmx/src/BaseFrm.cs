@@ -2362,15 +2362,14 @@ namespace dmx
             }
         }
         /// <summary>
-        /// This path maps list position to code directly: index 0 sends 1, index 1 sends 2, and
-        /// reading byte b selects index b - 1. It agrees with CurTypeKeyString when the list is the
-        /// default Gamma, Linear.
+        /// Like the single write, this path maps label to code through CurTypeKeyString and
+        /// CurTypeKeyInt, so the order of the list does not matter.
         /// </summary>
         private void ReadOrWriteDimmingCurve(Rw rw, byte[] value, int index)
         {
             if (rw == Rw.Read)
             {
-                _dimmingCurveSelectIndex = duDimmingCurve.SelectedIndex = value[index] - 1;
+                _dimmingCurveSelectIndex = duDimmingCurve.SelectedIndex = duDimmingCurve.Items.IndexOf(CurTypeKeyInt[value[index]]);
                 if (callBackCurHandler != null)
                 {
                     callBackCurHandler(duDimmingCurve.Text.Trim());
@@ -2378,7 +2377,7 @@ namespace dmx
             }
             else
             {
-                byte t = Convert.ToByte(duDimmingCurve.SelectedIndex + 1);
+                byte t = Convert.ToByte(CurTypeKeyString[duDimmingCurve.Text.Trim()]);
                 value[index] = t;
                 if (callBackCurHandler != null)
                 {

@@ -373,16 +373,16 @@ namespace dmx
                                                Convert.ToByte(dimmingHandler(row.ChannelFour)) };
 
                     // Times go to the controller in steps of 5 ms: seconds times 200, so 1.5 s
-                    // becomes 300. Convert.ToUInt16 rounds, and it throws OverflowException above
-                    // 65535 (about 327.7 s). The catch below then reports Fail. A grid time of 300
-                    // s slowed 5x is 1500 s, which reaches this.
-                    var fadeTimeU = Convert.ToUInt16(row.UpFadeTime * 200);
+                    // becomes 300. Convert.ToUInt16 rounds. A time above 65535 steps (about 327.7
+                    // s), such as a grid time of 300 s slowed 5x, goes as 65535, the longest the
+                    // controller holds.
+                    var fadeTimeU = Convert.ToUInt16(Math.Min(row.UpFadeTime * 200, ushort.MaxValue));
                     // The cast to short keeps the same 16 bits, so values above 32767 still give
                     // their two bytes. BitConverter puts the low byte first on little-endian
                     // Windows.
                     var fadeTimeL = BitConverter.GetBytes((short)fadeTimeU);
 
-                    var waitTimeU = Convert.ToUInt16(row.WaitTime * 200);
+                    var waitTimeU = Convert.ToUInt16(Math.Min(row.WaitTime * 200, ushort.MaxValue));
                     var waitTimeL = BitConverter.GetBytes((short)waitTimeU);
 
                     // Layout: 0, scene index, then up-fade low/high twice, then wait low/high. The
@@ -479,53 +479,66 @@ namespace dmx
 
                 simulateHandler = new ThreadStart(() =>
                 {
-
-                    var pro = 0;
-                    // Every progress call goes through Invoke because this lambda runs on the
-                    // worker thread while the progress window belongs to the UI thread.
-                    progressWindow.Invoke(updateProgress, pro, string.Empty);
-                    // The controller gets the scene count before the first scene.
-                    ToolboxManage.SetEE11(SnifferHelper.TargetAddress, new[] { (byte)sceneRowCount }, 0);
-
-                    progressWindow.Invoke(updateProgress, pro, string.Empty);
-
-                    foreach (var sceneData in sceneDatas)
+                    try
                     {
-                        pro = pro + stepValue;
-                        progressWindow.Invoke(updateProgress, pro, sceneData.SceneName);
+                        var pro = 0;
+                        // Every progress call goes through Invoke because this lambda runs on the
+                        // worker thread while the progress window belongs to the UI thread.
+                        progressWindow.Invoke(updateProgress, pro, string.Empty);
+                        // The controller gets the scene count before the first scene.
+                        ToolboxManage.SetEE11(SnifferHelper.TargetAddress, new[] { (byte)sceneRowCount }, 0);
 
-                        var fadeTimeU = Convert.ToUInt16(sceneData.UpFadeTime * 200);
-                        var fadeTimeL = BitConverter.GetBytes((short)fadeTimeU);
+                        progressWindow.Invoke(updateProgress, pro, string.Empty);
 
-                        var waitTimeU = Convert.ToUInt16(sceneData.WaitTime * 200);
-                        var waitTimeL = BitConverter.GetBytes((short)waitTimeU);
+                        foreach (var sceneData in sceneDatas)
+                        {
+                            pro = pro + stepValue;
+                            progressWindow.Invoke(updateProgress, pro, sceneData.SceneName);
 
-                        var fadeScale = GetFadeScaleValue();
-                        var waitScale = GetWaitScaleValue();
+                            var fadeTimeU = Convert.ToUInt16(Math.Min(sceneData.UpFadeTime * 200, ushort.MaxValue));
+                            var fadeTimeL = BitConverter.GetBytes((short)fadeTimeU);
 
-                        // The simulation layout has no index byte: four curve levels, fade
-                        // low/high, wait low/high.
-                        var eedatas = new[] { Convert.ToByte(dimmingHandler(sceneData.ChannelOne)),
-                                              Convert.ToByte(dimmingHandler(sceneData.ChannelTwo)),
-                                              Convert.ToByte(dimmingHandler(sceneData.ChannelThree)),
-                                              Convert.ToByte(dimmingHandler(sceneData.ChannelFour)),
-                                              fadeTimeL[0],fadeTimeL[1],waitTimeL[0],waitTimeL[1]};
+                            var waitTimeU = Convert.ToUInt16(Math.Min(sceneData.WaitTime * 200, ushort.MaxValue));
+                            var waitTimeL = BitConverter.GetBytes((short)waitTimeU);
 
-                        ToolboxManage.SetSimulateScene(SnifferHelper.TargetAddress, eedatas, 0);
-                        // Scenes are paced in real time. Each one holds the worker for its fade
-                        // plus its wait, each scaled. A 2 s fade and 3 s wait with both scales at
-                        // 1 sleep 5000 ms; with a fade scale of 0.5 the fade counts as 1 s. Grid
-                        // times already include the speed track bar factor.
-                        var sleepValue = (sceneData.UpFadeTime * fadeScale + sceneData.WaitTime * waitScale) * 1000;
-                        Thread.Sleep(Convert.ToInt32(sleepValue));
+                            var fadeScale = GetFadeScaleValue();
+                            var waitScale = GetWaitScaleValue();
+
+                            // The simulation layout has no index byte: four curve levels, fade
+                            // low/high, wait low/high.
+                            var eedatas = new[] { Convert.ToByte(dimmingHandler(sceneData.ChannelOne)),
+                                                  Convert.ToByte(dimmingHandler(sceneData.ChannelTwo)),
+                                                  Convert.ToByte(dimmingHandler(sceneData.ChannelThree)),
+                                                  Convert.ToByte(dimmingHandler(sceneData.ChannelFour)),
+                                                  fadeTimeL[0],fadeTimeL[1],waitTimeL[0],waitTimeL[1]};
+
+                            ToolboxManage.SetSimulateScene(SnifferHelper.TargetAddress, eedatas, 0);
+                            // Scenes are paced in real time. Each one holds the worker for its fade
+                            // plus its wait, each scaled. A 2 s fade and 3 s wait with both scales at
+                            // 1 sleep 5000 ms; with a fade scale of 0.5 the fade counts as 1 s. Grid
+                            // times already include the speed track bar factor.
+                            var sleepValue = (sceneData.UpFadeTime * fadeScale + sceneData.WaitTime * waitScale) * 1000;
+                            Thread.Sleep(Convert.ToInt32(sleepValue));
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        // A failed device write ends the simulation with Fail; the worker
+                        // thread must not end the program.
+                        TraceUtils.Info("Simulate show error detail=" + ex);
+                        result = false;
                     }
 
                     progressWindow.Invoke(progressClose);
 
-                    Parent.Enabled = true;
+                    // The parent and the message belong to the UI thread.
+                    Invoke(new Action(() =>
+                    {
+                        Parent.Enabled = true;
 
-                    var message = new Message() { Title = "Message", Content = result ? Success : Fail };
-                    message.ShowDialog(this);
+                        var message = new Message() { Title = "Message", Content = result ? Success : Fail };
+                        message.ShowDialog(this);
+                    }));
                 });
 
 
@@ -761,8 +774,9 @@ namespace dmx
             {
                 if (string.IsNullOrEmpty(value.ToString()))
                 {
-                    // RowIndex is zero-based, so clearing the first row's name gives "Scene 0".
-                    dgView.CurrentCell.Value = SceneName + e.RowIndex;
+                    // RowIndex is zero-based and scene names one-based, so clearing the first row's
+                    // name gives "Scene 1".
+                    dgView.CurrentCell.Value = SceneName + (e.RowIndex + 1);
                 }
             }
             else if (e.ColumnIndex <= 4 && e.ColumnIndex > 0)

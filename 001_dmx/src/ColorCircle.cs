@@ -90,6 +90,7 @@ namespace dmx
                 g.FillEllipse(sBrush, 5, 5, width, height);
 
             }
+            sBrush.Dispose();
         }
 
     }

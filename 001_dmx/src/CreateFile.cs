@@ -114,10 +114,11 @@ namespace dmx {
         public string FileNameWithPath { get; set; }
 
         private void btnCreate_Click(object sender, EventArgs e) {
-            // Cleared first so a blank name, a declined overwrite or Cancel all leave it false.
+            // Cleared first so a blank or invalid name, a declined overwrite or Cancel all leave
+            // it false.
             this.IsCreateFile = false;
             string fileName = this.txtFileName.Text.Trim();
-            if (!string.IsNullOrWhiteSpace(fileName)) {
+            if (!string.IsNullOrWhiteSpace(fileName) && fileName.IndexOfAny(Path.GetInvalidFileNameChars()) < 0) {
                 this.FileName = fileName;
                 string fileNameWithPath = Path.Combine(FileHelper.FilePath, this.FileName + ".csv");
                 this.FileNameWithPath = fileNameWithPath;
@@ -132,6 +133,7 @@ namespace dmx {
                     confirm.Message = string.Format("The file {0} already exist.Would you like to overwrite it?",
                         fileName);
                     confirm.ShowDialog(this);
+                    confirm.Dispose();
                     // Declining keeps the dialog open for another name.
                     if (!confirm.Result) {
                         return;

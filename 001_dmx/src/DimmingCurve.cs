@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 
 
@@ -89,8 +90,8 @@ namespace dmx {
 			} else {
 				NtcMapTrv = new List<NtcMap>();
 			}
-			// Rows run from 20 to 150 in steps of 5, and V falls as T rises. Lookups by V need an
-			// exact match, so each V must stay unique.
+			// Rows run from 20 to 150 in steps of 5, and V falls as T rises, so the first row holds
+			// the highest V and the last the lowest.
 			NtcMapTrv.Add(new NtcMap { T = 20, R = 59098, V = 816 });
 			NtcMapTrv.Add(new NtcMap { T = 25, R = 47000, V = 776 });
 			NtcMapTrv.Add(new NtcMap { T = 30, R = 37628, V = 732 });
@@ -301,10 +302,11 @@ namespace dmx {
 		/// <param name="v"></param>
 		/// <returns></returns>
 		public static int GetNtcTMapByV(int v) {
-			// This inverts the divider in integer arithmetic and yields a resistance, not a
-			// temperature. For v = 776, 15000*776/248 = 46935. A v of 1024 divides by zero.
+			// This inverts the divider in integer arithmetic to a resistance, then takes the
+			// temperature whose table resistance is nearest. For v = 776, 15000*776/248 = 46935,
+			// nearest to 47000 at 25 degrees. A v of 1024 divides by zero.
 			var v1 = _value15K * v / (_value1024 - v);
-			return v1;
+			return CreateNtcAndRnor().OrderBy(item => Math.Abs(item.Value - v1)).First().Key;
 
 		}
 
@@ -314,15 +316,13 @@ namespace dmx {
 		/// <param name="v"></param>
 		/// <returns></returns>
 		public static ushort GetNtcTMapByV(ushort v) {
-			// The table is built lazily on first use. Only readings exactly equal to a row's V are
-			// found, so any reading between rows throws.
+			// The table is built lazily on first use. A reading between rows gets the temperature
+			// of the row with the nearest V; a reading outside the table throws.
 			if (null == NtcMapTrv)
 				CreateNtcMaps();
 
-			if (NtcMapTrv != null)
-				foreach (var item in NtcMapTrv)
-					if (item.V == v)
-						return item.T;
+			if (NtcMapTrv != null && v <= NtcMapTrv[0].V && v >= NtcMapTrv[NtcMapTrv.Count - 1].V)
+				return NtcMapTrv.OrderBy(item => Math.Abs(item.V - v)).First().T;
 			throw new Exception("v is error");
 		}
 

@@ -200,7 +200,7 @@ namespace dmx
                     for (var i = 0; i < datas.Rows.Count; i++)
                     {
                         var s = string.Format("{0},{1},{2},{3},{4},{5},{6},{7}"
-                            , datas.Rows[i].Cells[0].Value, datas.Rows[i].Cells[1].Value, datas.Rows[i].Cells[2].Value, datas.Rows[i].Cells[3].Value, datas.Rows[i].Cells[4].Value, datas.Rows[i].Cells[5].Value, datas.Rows[i].Cells[6].Value, datas.Rows[i].Cells[6].Value);
+                            , datas.Rows[i].Cells[0].Value, datas.Rows[i].Cells[1].Value, datas.Rows[i].Cells[2].Value, datas.Rows[i].Cells[3].Value, datas.Rows[i].Cells[4].Value, datas.Rows[i].Cells[5].Value, datas.Rows[i].Cells[6].Value, datas.Rows[i].Cells[7].Value);
                         sw.WriteLine(s);
                     }
 
@@ -229,8 +229,13 @@ namespace dmx
                     if (readLine != null)
                     {
                         // Trailing commas are removed first, so rows with empty trailing cells
-                        // still count by their real fields.
+                        // still count by their real fields. A row left empty, such as a blank
+                        // line or the grid's empty new row, is skipped.
                         var trimEnd = readLine.TrimEnd(',');
+                        if (trimEnd.Length == 0)
+                        {
+                            continue;
+                        }
                         var strings = trimEnd.Split(SplitChar);
                         if (strings.Count() < 7 && strings.Count() > 1)
                         {
@@ -238,8 +243,13 @@ namespace dmx
                             scale[1] = Convert.ToInt32(strings[1]);
                             continue;
                         }
-                        // A data row needs at least 8 fields. A conversion failure throws
-                        // FormatException, and no partial list is returned.
+                        // A data row has 8 fields; those its trimmed empty cells lost read as 0.
+                        // A conversion failure throws FormatException, and no partial list is
+                        // returned.
+                        if (strings.Length < 8)
+                        {
+                            Array.Resize(ref strings, 8);
+                        }
                         var data = new SceneData
                         {
                             SceneName = strings[0],

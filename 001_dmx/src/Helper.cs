@@ -99,8 +99,8 @@ namespace dmx
             // turns the range check off.
             if (max > min)
             {
-                var num = Convert.ToInt32(value);
-                if (num < min || num > max)
+                int num;
+                if (!int.TryParse(value, out num) || num < min || num > max)
                 {
                     return false;
                 }
@@ -141,11 +141,11 @@ namespace dmx
                 // example, "15 s" becomes "15".
                 var repValue = Regex.Replace(value, @"[^\d]*", "");
 
-                var num = Convert.ToInt32(repValue);
+                int num;
 
                 // Unlike ValidateNumber, the range here is always checked whenever isnumber is
-                // true, even when max <= min.
-                if (num > max || num < min)
+                // true, even when max <= min. A number too long for an int is out of range.
+                if (!int.TryParse(repValue, out num) || num > max || num < min)
                 {
                     return false;
                 }

@@ -98,8 +98,8 @@ namespace dmx
                     }
                 }
                 // This is also reached when the reply has no content. The device then counts as
-                // found, and the defaults above are kept.
-                IsSniffer = true;
+                // not found, and the defaults above are kept.
+                IsSniffer = content != null && content.Count() > 0;
                 // Must run after the address copy, because GetEE22 addresses TargetAddress.
                 IsMinVBusVolt = GetEE22();
             }

@@ -101,6 +101,27 @@ namespace dmx.Tests
         }
 
         [Fact]
+        public void LogarithmicCurveIsReadAndWrittenByItsCode()
+        {
+            // The stand-in with Logarithmic and Linear curves, and the Logarithmic code 3 stored.
+            string script = Path.GetTempFileName();
+            File.WriteAllText(script, "import sys\nsys.path.insert(0, sys.argv[1])\nimport toolbox_standin as t\nt.CURVE_TYPE = 6\n"
+                + "b = bytearray(t.FACTORY_EE0A)\nb[5] = 3\nt.stored[(0xEE, 0x0A)] = bytes(b)\nt.main()\n");
+            using (var standIn = new StandIn("COM37", "python3 " + script + " " + StandIn.StubsPath))
+            {
+                Ui.Run(main =>
+                {
+                    BaseFrm form = main.BaseForm;
+                    Assert.Equal(new[] { "Success" }, Ui.Click(form, "btnRefresh"));
+                    Assert.Equal("Logarithmic", Ui.Get<ComboBox>(form, "duDimmingCurve").Text);
+
+                    Assert.Equal(new[] { "Success" }, Ui.Click(form, "btnWrite"));
+                    Assert.Equal(3, StoredBlock(standIn)[5]);
+                });
+            }
+        }
+
+        [Fact]
         public void WriteInMasterModeStoresSlaveCount()
         {
             using (var standIn = new StandIn("COM34"))

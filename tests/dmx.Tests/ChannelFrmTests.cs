@@ -133,6 +133,9 @@ namespace dmx.Tests
                     {
                         Ui.Get<Button>(create, "btnCreate").PerformClick();
                         emptyNameMessage = Ui.Get<Label>(create, "lblMessage").Visible && create.Visible;
+                        Ui.Get<TextBox>(create, "txtFileName").Text = "Morning/Evening";
+                        Ui.Get<Button>(create, "btnCreate").PerformClick();
+                        emptyNameMessage = emptyNameMessage && Ui.Get<Label>(create, "lblMessage").Visible && create.Visible;
                     }
                     return nameDialog(open);
                 });
@@ -195,7 +198,7 @@ namespace dmx.Tests
                 EditCell(form, 0, 6, "-1");
                 Assert.Equal(0.0, grid.Rows[0].Cells[6].Value);
                 EditCell(form, 0, 0, "");
-                Assert.Equal("Scene 0", grid.Rows[0].Cells[0].Value);
+                Assert.Equal("Scene 1", grid.Rows[0].Cells[0].Value);
             });
         }
 
@@ -267,6 +270,10 @@ namespace dmx.Tests
                     Assert.Contains("SET EE01 01 " + string.Join(" ", new[] { 60, 50, 0, 20 }.Select(l => DimmingCurve.GetGamma8BitValue(l).ToString("x2"))), lines);
                     Assert.Contains("SET 1030 00 00 28 00 28 00 3c 00", lines);
                     Assert.Contains("SET 1030 00 01 50 00 50 00 14 00", lines);
+
+                    EditCell(form, 0, 5, "300");
+                    Assert.Equal(new[] { "Success" }, Ui.Click(form, "gvSaveShow"));
+                    Assert.Contains("SET 1030 00 00 ff ff ff ff 3c 00", standIn.Lines);
                 });
             }
         }
@@ -282,6 +289,8 @@ namespace dmx.Tests
                     ChannelFrm form = main.ChannelForm;
                     Ui.Click(main.BaseForm, "btnRefresh");
                     var watch = Stopwatch.StartNew();
+                    // The worker must leave the window and the message to the UI thread.
+                    Control.CheckForIllegalCrossThreadCalls = true;
 
                     Ui.Click(form, "gvSimulateShow");
                     Assert.True(Ui.Get<ProgressWindow>(form, "progressWindow").Visible);
@@ -292,6 +301,27 @@ namespace dmx.Tests
                     Assert.Contains("SET EE11 02", lines);
                     Assert.Equal(2, lines.Count(l => l.StartsWith("SET EE09 ")));
                     Assert.Contains("SET EE09 ff 00 00 00 28 00 3c 00", lines);
+                    Assert.False(Ui.Get<ProgressWindow>(form, "progressWindow").Visible);
+                    Assert.True(form.Parent.Enabled);
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                });
+            }
+        }
+
+        [Fact]
+        public void SimulateShowWithNothingAnsweringEndsWithFail()
+        {
+            Shows("Silent");
+            using (new StandIn("COM45", "cat >/dev/null"))
+            {
+                Ui.Run(main =>
+                {
+                    ChannelFrm form = main.ChannelForm;
+                    Ui.Click(form, "gvSimulateShow");
+                    Assert.False(form.Parent.Enabled);
+
+                    Assert.Equal(new[] { "Fail" }, Ui.WaitForMessage(10000));
+                    Assert.True(form.Parent.Enabled);
                     Assert.False(Ui.Get<ProgressWindow>(form, "progressWindow").Visible);
                 });
             }

@@ -43,7 +43,9 @@ namespace dmx.Tests
         {
             Assert.Equal(776, DimmingCurve.GetNtcVMapByT(25));
             Assert.Equal(25, DimmingCurve.GetNtcTMapByV((ushort)776));
-            Assert.ThrowsAny<System.Exception>(() => DimmingCurve.GetNtcTMapByV((ushort)777));
+            Assert.Equal(25, DimmingCurve.GetNtcTMapByV((ushort)770));
+            Assert.ThrowsAny<System.Exception>(() => DimmingCurve.GetNtcTMapByV((ushort)817));
+            Assert.Equal(25, DimmingCurve.GetNtcTMapByV(776));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
 using dmx;
 using Xunit;
 
@@ -32,6 +33,27 @@ namespace dmx.Tests
             Assert.Equal(2, back[0].WaitTime);
             Assert.Equal(3, back[0].DownFadeTime);
             Assert.Equal(300, back[1].WaitTime);
+
+            File.AppendAllText(path, "\r\n,,,,,,,\r\nScene3,1,2,3,4,5,6,\r\n");
+            back = FileHelper.OpenFile(path, ref scale);
+            Assert.Equal(3, back.Count);
+            Assert.Equal(6, back[2].WaitTime);
+            Assert.Equal(0, back[2].DownFadeTime);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void GridSceneFileKeepsDownFadeTime()
+        {
+            string path = Path.GetTempFileName();
+            var grid = new DataGridView { ColumnCount = 8, AllowUserToAddRows = false };
+            grid.Rows.Add("Scene1", 10, 20, 30, 40, 1.5, 2, 3);
+            FileHelper.WriteFile(path, grid, 80, 3);
+
+            var scale = new int[2];
+            List<SceneData> back = FileHelper.OpenFile(path, ref scale);
+            Assert.Equal(2, back[0].WaitTime);
+            Assert.Equal(3, back[0].DownFadeTime);
             File.Delete(path);
         }
 

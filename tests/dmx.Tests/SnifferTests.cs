@@ -85,6 +85,12 @@ namespace dmx.Tests
 
                 Assert.False(SnifferHelper.IsSniffer);
             }
+            using (new StandIn("COM26", Answer(34, ReplyFrame(new byte[0]), ReplyFrame(new byte[] { 0x12, 0xC0 }))))
+            {
+                SnifferHelper.Sniffer();
+
+                Assert.False(SnifferHelper.IsSniffer);
+            }
         }
 
         [Fact]

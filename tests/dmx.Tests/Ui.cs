@@ -92,20 +92,27 @@ namespace dmx.Tests
 
         /// <summary>
         /// Pumps the UI thread until a message has come up and been answered, or the time is out.
+        /// A timer answers it, also from within the message's own modal loop.
         /// </summary>
         public static List<string> WaitForMessage(int milliseconds)
         {
             var seen = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    Answer(open, seen, null);
+                }
+            };
+            timer.Start();
             var watch = System.Diagnostics.Stopwatch.StartNew();
             while (seen.Count == 0 && watch.ElapsedMilliseconds < milliseconds)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    Answer(open, seen, null);
-                }
             }
+            timer.Stop();
             return seen;
         }
 
