@@ -6,7 +6,7 @@
 set -e
 top=$(cd "$(dirname "$0")" && pwd)
 packages=${NUGET_PACKAGES:-$HOME/.nuget/packages}
-dotnet build "$top/002_MoonsCommon35/example/AppSessionExample.csproj" -nologo -v q
+dotnet build "$top/MoonsCommon35/example/AppSessionExample.csproj" -nologo -v q
 dotnet build "$top/tests/dmx.Tests/dmx.Tests.csproj" -nologo -v q
 cd "$top/tests/dmx.Tests/bin/Debug/net48"
 gcc -shared -fPIC -o libFTD2XX.so "$top/stubs/libFTD2XX.c" -ldl

@@ -5,8 +5,8 @@
 # standin.log there; it is stopped when dmx exits. Without a display: xvfb-run -a ./start.sh
 set -e
 top=$(cd "$(dirname "$0")" && pwd)
-dotnet build "$top/001_dmx/dmx.csproj" -nologo -v q
-cd "$top/001_dmx/bin/Debug/net48"
+dotnet build "$top/dmx/dmx.csproj" -nologo -v q
+cd "$top/dmx/bin/Debug/net48"
 [ libFTD2XX.so -nt "$top/stubs/libFTD2XX.c" ] || gcc -shared -fPIC -o libFTD2XX.so "$top/stubs/libFTD2XX.c" -ldl
 port=${DMX_PORT:-COM3}
 socat PTY,link=$port,raw,echo=0 EXEC:"python3 $top/stubs/toolbox_standin.py" 2>>standin.log &
