@@ -545,27 +545,27 @@ namespace dmx
                 // Only one simulation runs at a time. A click while the worker is alive starts
                 // nothing, and a finished worker is replaced by a new thread. Background threads
                 // do not keep the process alive on exit.
-                if (waitback == null)
+                if (simulateThread == null)
                 {
                     // The parent stays disabled until the worker re-enables it after the last
                     // scene.
                     Parent.Enabled = false;
                     progressWindow.Show(this);
 
-                    waitback = new Thread(simulateHandler);
-                    waitback.IsBackground = true;
-                    waitback.Start();
+                    simulateThread = new Thread(simulateHandler);
+                    simulateThread.IsBackground = true;
+                    simulateThread.Start();
                 }
-                else if (!waitback.IsAlive)
+                else if (!simulateThread.IsAlive)
                 {
-                    waitback.Abort();
+                    simulateThread.Abort();
                     Parent.Enabled = false;
 
                     progressWindow.Show(this);
 
-                    waitback = new Thread(simulateHandler);
-                    waitback.IsBackground = true;
-                    waitback.Start();
+                    simulateThread = new Thread(simulateHandler);
+                    simulateThread.IsBackground = true;
+                    simulateThread.Start();
                 }
 
                 result = true;
@@ -1083,13 +1083,13 @@ namespace dmx
                 // ignored
             }
             // As a background thread it does not keep the process alive.
-            t1 = new Thread(Dimming)
+            refreshThread = new Thread(Dimming)
                 {
                     IsBackground = true,
                     Priority = ThreadPriority.Highest,
                 };
-            ComHelp.SetThreadCulture(t1);
-            t1.Start();
+            ComHelp.SetThreadCulture(refreshThread);
+            refreshThread.Start();
         }
 
         /// <summary> Handles the MouseUp event of the channelOne control. </summary>
@@ -1814,10 +1814,10 @@ namespace dmx
 
 
         /// <summary>计算线程</summary>
-        private Thread waitback;
+        private Thread simulateThread;
 
         /// <summary>刷新线程</summary>
-        private Thread t1;
+        private Thread refreshThread;
 
         private bool ChannelMove;
         public int StartAddress;

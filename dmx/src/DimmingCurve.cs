@@ -132,8 +132,8 @@ namespace dmx {
 		/// 1024 is the converter's full-scale count. 15000 is the fixed resistor in series with the
 		/// thermistor. Both feed the divider formula.
 		/// </summary>
-		private const int _value1024 = 1024;
-		private const int _value15K = 15000;
+		private const int _adcFullScale = 1024;
+		private const int _seriesResistance = 15000;
 
 		/// <summary>
 		/// 创建 NTC值和 热电阻对应关系的Map图
@@ -287,7 +287,7 @@ namespace dmx {
 				// This is the divider reading R * 1024 / (15000 + R). At t = 25, R = 47000 gives
 				// 47000*1024/62000 = 776.26, which becomes 776, matching the V of the 25-degree
 				// row. Convert.ToInt16 rounds to the nearest value.
-				var vu = Convert.ToInt16(v * _value1024 / (_value15K + v));
+				var vu = Convert.ToInt16(v * _adcFullScale / (_seriesResistance + v));
 				return vu;
 
 			} catch (Exception) {
@@ -305,7 +305,7 @@ namespace dmx {
 			// This inverts the divider in integer arithmetic to a resistance, then takes the
 			// temperature whose table resistance is nearest. For v = 776, 15000*776/248 = 46935,
 			// nearest to 47000 at 25 degrees. A v of 1024 divides by zero.
-			var v1 = _value15K * v / (_value1024 - v);
+			var v1 = _seriesResistance * v / (_adcFullScale - v);
 			return CreateNtcAndRnor().OrderBy(item => Math.Abs(item.Value - v1)).First().Key;
 
 		}

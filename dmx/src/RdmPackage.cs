@@ -832,7 +832,7 @@ namespace dmx
         public static byte[] ReceiveContent(byte[] content)
         {
             var index = 0;
-            var msgCount = content[index];
+            var toolboxStatus = content[index];
             index++;
             var startCode = content[index];
             index++;
@@ -850,7 +850,7 @@ namespace dmx
             index++;
             var response = content[index];
             index++;
-            var msgCount2 = content[index];
+            var msgCount = content[index];
             index++;
             var subDevice = content[index];
             var subDevice2 = content[index + 1];

@@ -19,7 +19,7 @@ namespace dmx
         /// COM port, so that Open would throw. Any new command added to this class must take this
         /// lock around its ExecProtocol call.
         /// </summary>
-        private static object SilderDimming = new object();
+        private static object PortLock = new object();
 
         /// <summary>
         /// control的D1 D2 D3传到工具箱 写下载场景
@@ -30,7 +30,7 @@ namespace dmx
         {
             // Same pattern as every command below: take the shared lock, run one request on a
             // freshly opened port, and return what the protocol object returned.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 // Starts as null and is set only inside the handler. If opening the port or the
                 // request throws, the exception propagates instead of a null being returned.
@@ -55,7 +55,7 @@ namespace dmx
         {
             // The simulate-scene request goes through the same single-port path as the scene
             // download, so a demonstration cannot interleave with a download.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -75,7 +75,7 @@ namespace dmx
         {
             // Reads channel parameters 1-3. Concurrent reads from several threads are queued on
             // the lock and run one after another.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -95,7 +95,7 @@ namespace dmx
         {
             // Writes channel parameters 1-3. The content bytes are passed through as given, with
             // no length or range check here.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -114,7 +114,7 @@ namespace dmx
         public static byte[] GetEE11(byte[] duid, byte toolboxAddress)
         {
             // Reads channel parameters 4-6 with the same one-command-at-a-time rule as EE10.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -133,7 +133,7 @@ namespace dmx
         public static byte[] SetEE11(byte[] duid,byte[] content, byte toolboxAddress)
         {
             // Writes channel parameters 4-6. Content is forwarded unchanged.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -153,7 +153,7 @@ namespace dmx
         {
             // Reads the saved total power setting. The layout of the returned bytes is decided by
             // the protocol object.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -172,7 +172,7 @@ namespace dmx
         public static byte[] SetEE01(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the saved total power setting. The content is sent as given.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -193,7 +193,7 @@ namespace dmx
         {
             // This is an instance method, but it still locks the static object. Calls through any
             // instance are serialized with the static commands.
-            lock (SilderDimming)
+            lock (PortLock)
             {
 
                 byte[] ret = null;
@@ -215,7 +215,7 @@ namespace dmx
         {
             // This is a void command: whatever the protocol object produces is not passed on. A
             // failure shows up only as an exception.
-            lock (SilderDimming)
+            lock (PortLock)
             {
 
                 ExecProtocol((led) =>
@@ -234,7 +234,7 @@ namespace dmx
         public static byte[] GetEE05(byte[] duid, byte toolboxAddress)
         {
             // Reads the scene run state.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -254,7 +254,7 @@ namespace dmx
         public static byte[] GetEE06(byte[] duid, byte toolboxAddress)
         {
             // Reads the scene data start address.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -273,7 +273,7 @@ namespace dmx
         public static byte[] GetEE22(byte[] duid, byte toolboxAddress)
         {
             // Reads the channel-0 data length per scene.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -295,7 +295,7 @@ namespace dmx
         {
             // Writes the channel-0 data length per scene. The content is forwarded without
             // validation.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -314,7 +314,7 @@ namespace dmx
         public byte[] GetEE07(byte[] duid, byte toolboxAddress)
         {
             // This is an instance method sharing the static lock. It reads the scene debug count.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -337,7 +337,7 @@ namespace dmx
             // Despite the Get prefix, this sends the rgbw bytes for slider dimming and returns the
             // reply. Each slider step opens and closes the port. Rapid slider moves therefore
             // queue on the lock, one port session per step.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -360,7 +360,7 @@ namespace dmx
         {
             // Per the documented reply, this is 12 bytes: 5 bytes of FF, 1 PWM level byte in
             // 0-231, and 6 bytes of lamp type. Callers index from offset 5 for the level.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -383,7 +383,7 @@ namespace dmx
         {
             // The PWM level must be within 0-231 as documented. No range check is made here before
             // sending.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -406,7 +406,7 @@ namespace dmx
         {
             // The version comes back as two bytes, high then low. For example, 0x01 0x02 combine
             // to 0x0102 = 258.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -428,7 +428,7 @@ namespace dmx
         public static byte[] SetE002(byte[] destinationUid, byte[] content, byte toolboxAddress)
         {
             // Writes the toolbox program version as high and low bytes.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -451,7 +451,7 @@ namespace dmx
         public static byte[] GetE003(byte[] destinationUid, byte toolboxAddress)
         {
             // Takes no content, unlike SetE003, and returns the toolbox reply.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -473,7 +473,7 @@ namespace dmx
         public static byte[] SetE003(byte[] destinationUid, byte[] content, byte toolboxAddress)
         {
             // Per its own doc this clears the running time. The content is forwarded unchanged.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -494,7 +494,7 @@ namespace dmx
         public static byte[] GetE004(byte[] destinationUid, byte toolboxAddress)
         {
             // The running time comes back as 8 bytes.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -515,7 +515,7 @@ namespace dmx
         public static byte[] SetE004(byte[] destinationUid, byte[] content, byte toolboxAddress)
         {
             // Writes the 8-byte running time. The content length is not checked here.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -536,7 +536,7 @@ namespace dmx
         public static byte[] GetE005(byte[] destinationUid, byte toolboxAddress)
         {
             // Reads the freezing-point parameters.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -557,7 +557,7 @@ namespace dmx
         public static byte[] SetE005(byte[] destinationUid, byte[] content, byte toolboxAddress)
         {
             // Writes the freezing-point parameters.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -579,7 +579,7 @@ namespace dmx
         {
             // This is an instance method sharing the static lock. Per the doc it returns one byte,
             // 0 or 1.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -600,7 +600,7 @@ namespace dmx
         public static void SetE006(byte[] destinationUid, byte[] content, byte toolboxAddress)
         {
             // This is a void command. The success reply, if any, is not exposed to callers.
-            lock (SilderDimming)
+            lock (PortLock)
             {
 
                 ExecProtocol((led) =>
@@ -622,7 +622,7 @@ namespace dmx
         {
             // This is an instance method. Per the doc, reply 0 means power-off indication and 1
             // means power-on indication.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -643,7 +643,7 @@ namespace dmx
         public static void SetE008(byte[] destinationUid, byte[] content, byte toolboxAddress)
         {
             // This is a void command, so callers cannot see whether the mode was accepted.
-            lock (SilderDimming)
+            lock (PortLock)
             {
 
                 ExecProtocol((led) =>
@@ -664,7 +664,7 @@ namespace dmx
         public static byte[] GetE009(byte[] duid, byte toolboxAddress)
         {
             // Reads the lamp model name.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -687,7 +687,7 @@ namespace dmx
         {
             // Per the doc, the model name content ends with a D0 byte. That terminator must
             // already be in content because nothing here appends it.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -710,7 +710,7 @@ namespace dmx
         public  byte[] GetE00A(byte[] duid, byte toolboxAddress)
         {
             // This is an instance method. The serial number reply is 11 bytes.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -733,7 +733,7 @@ namespace dmx
         {
             // This is an instance, void method. Per the doc, content is the 11-byte serial
             // followed by a D0 terminator, supplied by the caller.
-            lock (SilderDimming)
+            lock (PortLock)
             {
 
                 ExecProtocol((led) =>
@@ -754,7 +754,7 @@ namespace dmx
         public static byte[] GetE020(byte[] duid, byte toolboxAddress)
         {
             // Two bytes, high then low. For example, 0x00 0x64 is 100.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -776,7 +776,7 @@ namespace dmx
         public static byte[] SetE020(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the power-on indicator time as two bytes, high then low.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -799,7 +799,7 @@ namespace dmx
         public static byte[] GetE021(byte[] duid, byte toolboxAddress)
         {
             // Same two-byte high/low form as E020, but for the power-off indicator.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -821,7 +821,7 @@ namespace dmx
         public static byte[] SetE021(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the power-off indicator time.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -843,7 +843,7 @@ namespace dmx
         public static byte[] GetE022(byte[] duid, byte toolboxAddress)
         {
             // Per the doc, 4 bytes: byte 0 is the fade flag and bytes 1-3 are channel counts.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -865,7 +865,7 @@ namespace dmx
         public static byte[] SetE022(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // The content must keep the same 4-byte layout as the GetE022 reply.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -887,7 +887,7 @@ namespace dmx
         {
             // Two bytes, red then green. In each, 0 means on and 1 means off, the reverse of a
             // usual true-means-on flag.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -910,7 +910,7 @@ namespace dmx
         {
 
             // Per the doc, 0 means lit, so writing 0x00 0x00 turns both indicators on.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -931,7 +931,7 @@ namespace dmx
         public static byte[] GetE024(byte[] duid, byte toolboxAddress)
         {
             // One byte: 0 None, 1 DMX first, 2 NoDMX first.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -953,7 +953,7 @@ namespace dmx
         public static byte[] SetE024(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the control mode byte. Values outside 0-2 are not filtered here.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -975,7 +975,7 @@ namespace dmx
         {
             // Two bytes, lower and upper running time limit. Per the doc these are used only for
             // display.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -997,7 +997,7 @@ namespace dmx
         public static byte[] SetE025(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the display-only running time range.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1018,7 +1018,7 @@ namespace dmx
         public static byte[] GetE026(byte[] duid, byte toolboxAddress)
         {
             // The DMX1 timeout is a single byte, so it ranges from 0 to 255.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1040,7 +1040,7 @@ namespace dmx
         public static byte[] SetE026(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the one-byte DMX1 timeout.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1062,7 +1062,7 @@ namespace dmx
         {
             // Brightness is percent with two decimals, stored times 100 in two bytes. For example,
             // 100.00% is 10000 and 55.25% is 5525.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1084,7 +1084,7 @@ namespace dmx
         public static byte[] SetE052(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // The content must encode percent times 100, with 10000 as the documented maximum.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1105,7 +1105,7 @@ namespace dmx
         public static byte[] GetE053(byte[] duid, byte toolboxAddress)
         {
             // Total power uses the same percent-times-100 two-byte form as brightness.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1127,7 +1127,7 @@ namespace dmx
         public static byte[] SetE053(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes total power as percent times 100.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1148,7 +1148,7 @@ namespace dmx
         public static byte[] GetE054(byte[] duid, byte toolboxAddress)
         {
             // Channel 0 brightness, percent times 100, maximum 10000.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1170,7 +1170,7 @@ namespace dmx
         public static byte[] SetE054(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes channel 0 brightness.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1192,7 +1192,7 @@ namespace dmx
         {
             // This is an instance method. It returns one byte: 0 None, 1 DMX1, 2 DMX2, 3 sACN
             // E1.31, 4 Art-Net, 5 barrier gate.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1214,7 +1214,7 @@ namespace dmx
         public static void SetE055(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // This is a void command. The input source is set without a reply reaching the caller.
-            lock (SilderDimming)
+            lock (PortLock)
             {
 
                 ExecProtocol((led) =>
@@ -1235,7 +1235,7 @@ namespace dmx
         public static byte[] GetE059(byte[] duid, byte toolboxAddress)
         {
             // The sACN universe is two bytes, high then low. For example, 0x00 0x01 is universe 1.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1257,7 +1257,7 @@ namespace dmx
         public static byte[] SetE059(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the sACN universe as two bytes, high then low.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1277,7 +1277,7 @@ namespace dmx
         public static byte[] GetE060(byte[] duid, byte toolboxAddress)
         {
             // The sACN start address is two bytes, high then low. For example, 0x01 0x00 is 256.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1299,7 +1299,7 @@ namespace dmx
         public static byte[] SetE060(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the sACN start address.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1321,7 +1321,7 @@ namespace dmx
         public static byte[] GetE061(byte[] duid, byte toolboxAddress)
         {
             // The Art-Net universe is two bytes, high then low.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1343,7 +1343,7 @@ namespace dmx
         public static byte[] SetE061(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the Art-Net universe.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1364,7 +1364,7 @@ namespace dmx
         public static byte[] GetE062(byte[] duid, byte toolboxAddress)
         {
             // The Art-Net start address is two bytes, high then low.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1386,7 +1386,7 @@ namespace dmx
         public static byte[] SetE062(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the Art-Net start address.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1408,7 +1408,7 @@ namespace dmx
         {
             // Two flag bytes, each 0 or 1: B0 is the on-duration flag and B1 is the hold-duration
             // flag.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1431,7 +1431,7 @@ namespace dmx
         {
             // The reply from the protocol object is returned here, even though the doc above says
             // there is none.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1452,7 +1452,7 @@ namespace dmx
         public static byte[] GetE068(byte[] duid, byte toolboxAddress)
         {
             // Two flag bytes: B0 is auto soft control and B1 is the SYNC mode flag.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1474,7 +1474,7 @@ namespace dmx
         public static byte[] SetE068(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // The reply is one byte: 0 for failure, 1 for success.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1496,7 +1496,7 @@ namespace dmx
         {
             // The red friendliness value is percent times 100, up to 20000 (200.00%). That still
             // fits in two unsigned bytes, whose maximum is 65535.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1519,7 +1519,7 @@ namespace dmx
         public static byte[] SetE080(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes red friendliness. 150.00% would be sent as 15000.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1540,7 +1540,7 @@ namespace dmx
         public static byte[] GetE081(byte[] duid, byte toolboxAddress)
         {
             // Green friendliness, same times-100 scale, maximum 20000.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1563,7 +1563,7 @@ namespace dmx
         public static byte[] SetE081(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes green friendliness.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1584,7 +1584,7 @@ namespace dmx
         public static byte[] GetE082(byte[] duid, byte toolboxAddress)
         {
             // Blue friendliness, same times-100 scale.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1607,7 +1607,7 @@ namespace dmx
         public static byte[] SetE082(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes blue friendliness.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1628,7 +1628,7 @@ namespace dmx
         public static byte[] GetE083(byte[] duid, byte toolboxAddress)
         {
             // White friendliness, same times-100 scale.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1651,7 +1651,7 @@ namespace dmx
         public static byte[] SetE083(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes white friendliness.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1673,7 +1673,7 @@ namespace dmx
         {
             // This is an instance method. The curve reply is 253 bytes: 252 values and 1 check
             // byte.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1694,7 +1694,7 @@ namespace dmx
         /// <returns>无返回</returns>
         public static void SetE155(byte[] duid, byte[] content, byte toolboxAddress)
         {
-            lock (SilderDimming)
+            lock (PortLock)
             {
 
                 // This is a void command. Per the doc, a curve write carries 105 bytes, fewer than
@@ -1717,7 +1717,7 @@ namespace dmx
         public byte[] GetE156(byte[] duid, byte toolboxAddress)
         {
             // This is an instance method. It reads the E156 curve, 253 bytes.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1738,7 +1738,7 @@ namespace dmx
         /// <returns>无返回</returns>
         public static void SetE156(byte[] duid, byte[] content, byte toolboxAddress)
         {
-            lock (SilderDimming)
+            lock (PortLock)
             {
 
                 // This is a void command that writes the E156 curve.
@@ -1760,7 +1760,7 @@ namespace dmx
         public static byte[] GetE157(byte[] duid, byte toolboxAddress)
         {
             // This is static, unlike the E155 and E156 reads. It reads the E157 curve, 253 bytes.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1782,7 +1782,7 @@ namespace dmx
         public static byte[] SetE157(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Unlike the other curve writes, this returns the reply.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1803,7 +1803,7 @@ namespace dmx
         public byte[] GetE167(byte[] duid, byte toolboxAddress)
         {
             // This is an instance method. It reads the E167 curve, 253 bytes.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1824,7 +1824,7 @@ namespace dmx
         /// <returns>无返回</returns>
         public static void SetE167(byte[] duid, byte[] content, byte toolboxAddress)
         {
-            lock (SilderDimming)
+            lock (PortLock)
             {
 
                 // This is a void command that writes the E167 curve.
@@ -1848,7 +1848,7 @@ namespace dmx
         {
             // The only read that also sends a selector. channelNo picks the LED, 0-3, whose
             // 25-byte PWM block (24 values plus check) is returned.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1870,7 +1870,7 @@ namespace dmx
         public static byte[] SetE170(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Takes no channel selector. Any channel choice must be carried inside content.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1892,7 +1892,7 @@ namespace dmx
         public byte[] GetE171(byte[] duid, byte toolboxAddress)
         {
             // This is an instance method. It returns a 25-byte PWM block.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1913,7 +1913,7 @@ namespace dmx
         /// <returns>control收到的数据：返回25个字节 24个参数 + 1个校验</returns>
         public static void SetE171(byte[] duid, byte[] content, byte toolboxAddress)
         {
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 
                 // This is a void command, so the reply documented above is not returned.
@@ -1936,7 +1936,7 @@ namespace dmx
         public byte[] GetE172(byte[] duid, byte toolboxAddress)
         {
             // This is an instance method reading the E172 PWM block.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -1957,7 +1957,7 @@ namespace dmx
         /// <returns>control收到的数据：返回25个字节 24个参数 + 1个校验</returns>
         public static void SetE172(byte[] duid, byte[] content, byte toolboxAddress)
         {
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 // This is a void command writing the E172 PWM block.
                 ExecProtocol((led) =>
@@ -1979,7 +1979,7 @@ namespace dmx
         public byte[] GetE173(byte[] duid, byte toolboxAddress)
         {
             // This is an instance method reading the E173 PWM block.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -2000,7 +2000,7 @@ namespace dmx
         /// <returns>control收到的数据：返回25个字节 24个参数 + 1个校验</returns>
         public static void SetE173(byte[] duid, byte[] content, byte toolboxAddress)
         {
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 
                 // This is a void command writing the E173 PWM block.
@@ -2023,7 +2023,7 @@ namespace dmx
         public static byte[] GetEE0A(byte[] duid, byte toolboxAddress)
         {
             // Reads the DMX channel activation flag.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -2044,7 +2044,7 @@ namespace dmx
         public static byte[] SetEE0A(byte[] duid, byte[] content, byte toolboxAddress)
         {
             // Writes the DMX channel activation. The reply is 0 or 1.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -2066,7 +2066,7 @@ namespace dmx
         {
             // Changes the RDM timeout on the toolbox itself and needs no fixture UID. The argument
             // order is reversed relative to the other commands.
-            lock (SilderDimming)
+            lock (PortLock)
             {
                 byte[] ret = null;
                 ExecProtocol((led) =>
@@ -2136,7 +2136,7 @@ namespace dmx
         /// Runs one request on a freshly opened port and always closes the port afterwards, whether
         /// the handler returns or throws. No connection outlives one command, so nothing is shared
         /// or cached between commands, and each command pays the cost of opening the port. The
-        /// caller must already hold SilderDimming. This method does not lock, and calling it from
+        /// caller must already hold PortLock. This method does not lock, and calling it from
         /// two threads at once would race for the port.
         /// </summary>
         static void ExecProtocol(Action<ToolboxProtocolImplement> handler)
