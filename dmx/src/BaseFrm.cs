@@ -163,7 +163,7 @@ namespace dmx
             // On a little-endian host byte 0 is the low byte, so taking [1] then [0] gives
             // big-endian order.
             byte[] byteData = BitConverter.GetBytes(time);
-            var result=ToolboxManage.ChangeRDMTimeout(0x00, new[] { byteData[1], byteData[0] });
+            var result=ToolboxManage.ChangeRDMTimeout(SnifferHelper.ToolboxAddress, new[] { byteData[1], byteData[0] });
             for (int driver = 0; driver < 3; driver++)
             {
                 if (result[0] == 0)
@@ -244,12 +244,12 @@ namespace dmx
             // Codes 1 to 3 are the bytes sent with E053 for each curve, and the two dictionaries
             // are inverse maps. Clear above is needed because this runs again on every refresh,
             // and Add throws on an existing key.
-            CurTypeKeyString.Add("Gamma dimming", 1);//伽马调光
-            CurTypeKeyString.Add("Linear dimming", 2);//线性调光
-            CurTypeKeyString.Add("Logarithmic", 3);/*对数*/
-            CurTypeKeyInt.Add(1, "Gamma dimming");
-            CurTypeKeyInt.Add(2, "Linear dimming");
-            CurTypeKeyInt.Add(3, "Logarithmic");
+            CurTypeKeyString.Add(DimmingCurve.GammaDimming, 1);//伽马调光
+            CurTypeKeyString.Add(DimmingCurve.LinearDimming, 2);//线性调光
+            CurTypeKeyString.Add(DimmingCurve.Logarithmic, 3);/*对数*/
+            CurTypeKeyInt.Add(1, DimmingCurve.GammaDimming);
+            CurTypeKeyInt.Add(2, DimmingCurve.LinearDimming);
+            CurTypeKeyInt.Add(3, DimmingCurve.Logarithmic);
 
             // Both controls are shown only when the device has the min VBus setting.
             lbl_MinVBusVoltage.Visible = du_MinVBusVoltage.Visible = SnifferHelper.IsMinVBusVolt;
@@ -350,9 +350,9 @@ namespace dmx
                 var isLinear = (v & 0x01) == 0x01;
                 v >>= 1;
                 var isLog = (v & 0x01) == 0x01;
-                if (isGamma) DimmingCurveString.Add("Gamma dimming");
-                else if (isLog) DimmingCurveString.Add("Logarithmic");
-                if (isLinear) DimmingCurveString.Add("Linear dimming");
+                if (isGamma) DimmingCurveString.Add(DimmingCurve.GammaDimming);
+                else if (isLog) DimmingCurveString.Add(DimmingCurve.Logarithmic);
+                if (isLinear) DimmingCurveString.Add(DimmingCurve.LinearDimming);
             }
             EnableShow = SnifferHelper.EnableShow;
             if (callBackCurHandler != null)
@@ -1796,7 +1796,7 @@ namespace dmx
             // Values 1–10 then 17–26 are offered; 11 to 16 are left out. Because of this gap the
             // position does not follow from the value (17 sits at index 10), so these two combo
             // boxes are tracked by text rather than by index.
-            for (int dmx = 1; dmx <= Value10; dmx++)
+            for (int dmx = MinFadeAndWait; dmx <= MidFadeAndWait; dmx++)
             {
                 duFadeTimeScale.Items.Add(dmx);
                 duWaitTimeScale.Items.Add(dmx);
@@ -2026,8 +2026,8 @@ namespace dmx
             // filled the list from CurveType, that list is used as it is.
             if (DimmingCurveString.Count == 0)
             {
-                DimmingCurveString.Add("Gamma dimming");
-                DimmingCurveString.Add("Linear dimming");
+                DimmingCurveString.Add(DimmingCurve.GammaDimming);
+                DimmingCurveString.Add(DimmingCurve.LinearDimming);
             }
             foreach (string curve in DimmingCurveString)
             {

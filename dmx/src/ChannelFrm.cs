@@ -362,7 +362,7 @@ namespace dmx
                 int rowCount = datas.Count;
                 // The scene count goes out before any scene. It fits one byte because the grid
                 // refuses a 51st row.
-                ToolboxManage.SetEE10(SnifferHelper.TargetAddress, new[] { (byte)rowCount }, 0);
+                ToolboxManage.SetEE10(SnifferHelper.TargetAddress, new[] { (byte)rowCount }, SnifferHelper.ToolboxAddress);
                 for (int i = 0; i < rowCount; i++)
                 {
                     SceneData row = datas[i];
@@ -392,11 +392,11 @@ namespace dmx
                     // Levels go out as 8-bit values through the curve of the first colour slider,
                     // whatever the bit mode. Convert.ToByte throws if the curve returns more than
                     // 255.
-                    ToolboxManage.SetEE01(SnifferHelper.TargetAddress, eedatas, 0);
+                    ToolboxManage.SetEE01(SnifferHelper.TargetAddress, eedatas, SnifferHelper.ToolboxAddress);
                     // There is a 100 ms pause per scene, so writing 50 scenes blocks the UI thread
                     // for at least 5 s.
                     Thread.Sleep(100);
-                    ToolboxManage.SetDownLoadScene(SnifferHelper.TargetAddress, downLoadEeDatas, 0);
+                    ToolboxManage.SetDownLoadScene(SnifferHelper.TargetAddress, downLoadEeDatas, SnifferHelper.ToolboxAddress);
                 }
                 result = true;
             }
@@ -421,7 +421,7 @@ namespace dmx
             // infinity.
             if (_FadeScale >= 0x11)
             {
-                highNumber = Convert.ToByte(highNumber & 0x0F);
+                highNumber = Convert.ToByte(highNumber & _setHeightBit);
                 var lowNumber = Convert.ToDouble(highNumber);
                 return 1 / lowNumber;
             }
@@ -439,7 +439,7 @@ namespace dmx
             // 3.
             if (_WaitScale >= 0x11)
             {
-                highNumber = Convert.ToByte(highNumber & 0x0F);
+                highNumber = Convert.ToByte(highNumber & _setHeightBit);
                 var lowNumber = Convert.ToDouble(highNumber);
                 return 1 / lowNumber;
             }
@@ -486,7 +486,7 @@ namespace dmx
                         // worker thread while the progress window belongs to the UI thread.
                         progressWindow.Invoke(updateProgress, pro, string.Empty);
                         // The controller gets the scene count before the first scene.
-                        ToolboxManage.SetEE11(SnifferHelper.TargetAddress, new[] { (byte)sceneRowCount }, 0);
+                        ToolboxManage.SetEE11(SnifferHelper.TargetAddress, new[] { (byte)sceneRowCount }, SnifferHelper.ToolboxAddress);
 
                         progressWindow.Invoke(updateProgress, pro, string.Empty);
 
@@ -512,7 +512,7 @@ namespace dmx
                                                   Convert.ToByte(dimmingHandler(sceneData.ChannelFour)),
                                                   fadeTimeL[0],fadeTimeL[1],waitTimeL[0],waitTimeL[1]};
 
-                            ToolboxManage.SetSimulateScene(SnifferHelper.TargetAddress, eedatas, 0);
+                            ToolboxManage.SetSimulateScene(SnifferHelper.TargetAddress, eedatas, SnifferHelper.ToolboxAddress);
                             // Scenes are paced in real time. Each one holds the worker for its fade
                             // plus its wait, each scaled. A 2 s fade and 3 s wait with both scales at
                             // 1 sleep 5000 ms; with a fade scale of 0.5 the fade counts as 1 s. Grid
@@ -1159,23 +1159,23 @@ namespace dmx
         /// <param name="dimmCur">The dimm cur.</param> 
         public void CurrCallBack(string dimmCur)
         {
-            var groupType = 0;
-            // The names must match the text exactly. Any other text casts 0 to GroupType.
-            if (dimmCur == "Gamma dimming")
+            var groupType = GroupType.gamma;
+            // The names must match the text exactly. Any other text gives gamma.
+            if (dimmCur == DimmingCurve.GammaDimming)
             {
-                groupType = (int)GroupType.gamma;
+                groupType = GroupType.gamma;
             }
-            else if (dimmCur == "Linear dimming")
+            else if (dimmCur == DimmingCurve.LinearDimming)
             {
-                groupType = (int)GroupType.linear;
+                groupType = GroupType.linear;
             }
-            else if (dimmCur == "Logarithmic")
+            else if (dimmCur == DimmingCurve.Logarithmic)
             {
-                groupType = (int)GroupType.log;
+                groupType = GroupType.log;
             }
             // The eight channel sliders and the four colour sliders all get the same curve.
-            Array.ForEach(Channels, p => p.GroupType = (GroupType)groupType);
-            Array.ForEach(this.ColorChannels, p => p.GroupType = (GroupType)groupType);
+            Array.ForEach(Channels, p => p.GroupType = groupType);
+            Array.ForEach(this.ColorChannels, p => p.GroupType = groupType);
         }
         /// <summary>SetBitCallBack</summary>
         /// <param name="value">16displayed.</param>
@@ -1318,7 +1318,7 @@ namespace dmx
                     {
                         if (CurrentDimmingBytes != null)
                         {
-                            ToolboxManage.GetDmxDimming(CurrentDimmingBytes, 0);
+                            ToolboxManage.GetDmxDimming(CurrentDimmingBytes, SnifferHelper.ToolboxAddress);
                         }
                         Thread.Sleep(WaitTime);
                     }

@@ -761,8 +761,8 @@ namespace dmx
 
             // 24 is the number of bytes before the data: 3 + 6 + 6 + 3 + 2 + 1 + 2 + 1. With 4
             // data bytes, the message length is 28, and the checksum follows at offset 28.
-            byte bLen = 24;
-            byte msgCount = 24;
+            byte bLen = Len;
+            byte msgCount = Len;
             // A packet with no data still carries a data length byte of 0.
             byte pdLen = 0x00; //如果没有数据，还要带上长度
             if (content != null)

@@ -36,7 +36,7 @@ namespace dmx
             try
             {
                 // Sent to the broadcast address, so whichever driver is on the line answers.
-                byte[] content = ToolboxManage.GetEE06(BroadAddress, 0);
+                byte[] content = ToolboxManage.GetEE06(BroadAddress, ToolboxAddress);
 
                 if (content != null)
                 {
@@ -114,7 +114,7 @@ namespace dmx
         {
             try
             {
-                byte[] content = ToolboxManage.GetEE22(TargetAddress, 0);
+                byte[] content = ToolboxManage.GetEE22(TargetAddress, ToolboxAddress);
                 byte[] value = new byte[2];
                 if (content != null)
                 {

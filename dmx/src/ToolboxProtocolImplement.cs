@@ -701,7 +701,7 @@ namespace dmx
             // The header is read on its own, so a wrong first byte fails before any length is
             // trusted.
             byte[] head = SendReceive(buffer, 1);
-            if (!ArrayUtils.Equal(head, new byte[] {85}))
+            if (!ArrayUtils.Equal(head, new byte[] { ToolboxPackage.ReadPackageHead }))
             {
                 throw new ArgumentOutOfRangeException(string.Format("package head error ({0})", StringUtils.ToHex(head)));
             }
