@@ -987,8 +987,7 @@ namespace dmx
             // The preview and grid update first, then the controller output.
             ColorChannelLevelChange(moveSilder);
 
-            CustomSilder colorSilder = (CustomSilder)sender;
-            SilderDimming(colorSilder);
+            SilderDimming(moveSilder);
         }
         /// <summary>Colors the channel level change.</summary>
         /// <param name="curColorChannelSilder">The curr_color_channel_silder.</param>

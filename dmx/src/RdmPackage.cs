@@ -796,7 +796,7 @@ namespace dmx
             }
             //check sum
 
-            var checkSum = BitConverter.GetBytes((short) bytes.ToList().Sum(p => p));
+            var checkSum = BitConverter.GetBytes((short) bytes.Sum(p => p));
 
             // BitConverter is little-endian on Windows, so index 1 is the high byte. The checksum
             // goes out high byte first. For example, a sum of 0x0A3C is sent as 0x0A, 0x3C.

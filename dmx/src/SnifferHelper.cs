@@ -51,7 +51,6 @@ namespace dmx
                     // first, [13] bit mode, [14] curve type, [15] enable show.
                     ChannelCount = content[0];
                     i += 1;
-                    content.Count();
                     i += 1;
                     if (content.Count() > i + 1)
                     {
@@ -75,10 +74,7 @@ namespace dmx
                     i += 6;
                     if (content.Count() > i + 1)
                     {
-                        // Operands are evaluated left to right. The first reads content[i+1] and
-                        // the second content[i], so i returns to its old value before the += 2
-                        // below.
-                        byte[] byteArray = new byte[2] { content[i += 1], content[i -= 1] };
+                        byte[] byteArray = new byte[2] { content[i + 1], content[i] };
                         StartAddress = BitConverter.ToInt16(byteArray, 0);
                     }
                     i += 2;

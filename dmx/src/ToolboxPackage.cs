@@ -674,7 +674,7 @@ namespace dmx
             // appended. Sum adds the bytes as int, and the cast to byte drops the carry, giving
             // the sum modulo 256. The checksum byte itself is excluded because it is added
             // afterwards.
-            var checkSum = (byte)result.ToList().Sum(p => p);
+            var checkSum = (byte)result.Sum(p => p);
             result.Add(checkSum);
             return result.ToArray();
         }
@@ -703,7 +703,7 @@ namespace dmx
             // The checksum follows the same rule as the 0x99 frame, the sum of all preceding bytes
             // modulo 256, here including the command byte. With AA 01 01 F4 and content 0A the sum
             // is 426, which is 0x1AA, so 0xAA is appended.
-            var checkSum = (byte)result.ToList().Sum(p => p);
+            var checkSum = (byte)result.Sum(p => p);
             result.Add(checkSum);
             return result.ToArray();
         }
