@@ -609,15 +609,13 @@ namespace dmx
                         // DataDictionary is replaced only after the whole file was read. If
                         // opening the file fails, the previous dictionary stays.
                         DataDictionary = dataDic;
-                        var ts = Success;
-                        MessageBox.Show(ts);
+                        MessageBox.Show(Success);
                     }
                 }
             }
             catch (Exception)
             {
-                string ts = Fail;
-                MessageBox.Show(ts);
+                MessageBox.Show(Fail);
             }
         }
 
@@ -704,16 +702,14 @@ namespace dmx
                             string s_column30 = ReplaceNo(lblPrescale_RGBW.Text) + "," + duPrescale_RGBW.Text;
                             sw.WriteLine(s_column30);
                             sw.Flush();
-                            var ts = Success;
-                            MessageBox.Show(ts);
+                            MessageBox.Show(Success);
                         }
                     }
                 }
             }
             catch (Exception)
             {
-                string ts = Fail;
-                MessageBox.Show(ts);
+                MessageBox.Show(Fail);
             }
         }
         /// <summary>
@@ -2245,8 +2241,7 @@ namespace dmx
         /// </summary>
         private void Msg()
         {
-            string _fail = Fail;
-            MessageBox.Show(_fail);
+            MessageBox.Show(Fail);
         }
 
         /// <summary>
@@ -2713,10 +2708,9 @@ namespace dmx
                     return;
                 }
                 byte s = Convert.ToByte(duThermalThrottling.Text);
-                byte t = s;
                 // The GetNtcVMapByT result is divided by 4, and the byte cast keeps only the low 8
                 // bits of the quotient.
-                byte v = (byte)(DimmingCurve.GetNtcVMapByT(t) / 4);
+                byte v = (byte)(DimmingCurve.GetNtcVMapByT(s) / 4);
                 // The hysteresis point is s - 10*s/70 in integer maths. For example, s = 70 gives
                 // 70 - 10 = 60, and s = 100 gives 100 - 14 = 86.
                 int g = s - Value10 * s / Value70;
